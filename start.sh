@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Builds PcInventory and serves it on http://127.0.0.1:8080/ (fastcgi-mono-server4 behind nginx)
-# until stopped. Needs the Debian packages that README.md names.
+# until stopped, with PostgreSQL started for its database. Needs the Debian packages that README.md names.
 set -e
 root=$(cd "$(dirname "$0")" && pwd)
+"$root/setup-db.sh"
 dotnet build "$root/src" -nologo -v q
 
 run=$(mktemp -d)

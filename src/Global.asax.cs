@@ -34,6 +34,7 @@ namespace PcInventory_v1_1
             // Must run before the first use of the context, so the initializer decides how the
             // database is created or seeded.
             Database.SetInitializer<pcinvnetory>(new pcInventoryInitializer());
+            using (var context = new pcinvnetory()) context.Database.Initialize(false);
             RegisterGlobalFilters(GlobalFilters.Filters);
             RegisterRoutes(RouteTable.Routes);
         }
