@@ -33,7 +33,7 @@ fastcgi-mono-server4 /applications=/:"$root/src" /socket=tcp:127.0.0.1:9000 &
 mono_pid=$!
 nginx -c "$run/nginx.conf" &
 nginx_pid=$!
-trap 'kill $mono_pid $nginx_pid 2>/dev/null; rm -rf "$run"' EXIT
+trap 'kill $mono_pid $nginx_pid 2>/dev/null; wait; rm -rf "$run"' EXIT
 trap 'exit 0' INT TERM
 echo "PcInventory is served on http://127.0.0.1:8080/"
 wait

@@ -2,6 +2,7 @@
 // published EF6 provider, which the package registry here does not serve, and carries only what
 // PcInventory's database initializer and plain LINQ queries call; the real work is done by PostgreSQL.
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
@@ -69,7 +70,7 @@ namespace EfPostgres
             return script.ToString();
         }
 
-        static string Columns(System.Collections.Generic.IEnumerable<EdmProperty> properties)
+        static string Columns(IEnumerable<EdmProperty> properties)
             => string.Join(", ", properties.Select(p => SqlGenerator.Quote(p.Name)));
 
         static string ColumnType(EdmProperty property)

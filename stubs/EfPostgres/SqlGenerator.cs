@@ -3,6 +3,7 @@
 // that PcInventory's initializer and queries send; any other kind throws NotSupportedException.
 // Every value goes into the command as a parameter.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.Metadata.Edm;
@@ -113,8 +114,8 @@ namespace EfPostgres
             }
         }
 
-        static readonly System.Collections.Generic.Dictionary<DbExpressionKind, string> Operators =
-            new System.Collections.Generic.Dictionary<DbExpressionKind, string>
+        static readonly Dictionary<DbExpressionKind, string> Operators =
+            new Dictionary<DbExpressionKind, string>
             {
                 [DbExpressionKind.Equals] = "=",
                 [DbExpressionKind.GreaterThan] = ">",
